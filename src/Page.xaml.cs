@@ -25,8 +25,7 @@ namespace Sample2
         private void btnSend_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // The page must define a global CocoaFunc; a non-string reply makes the cast throw.
-            var result = HtmlPage.Window.Invoke("CocoaFunc", txtBX.Text);
-            txtBX.Text = (string)result;
+            txtBX.Text = (string)HtmlPage.Window.Invoke("CocoaFunc", txtBX.Text);
         }
 
         private void btnExit_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
